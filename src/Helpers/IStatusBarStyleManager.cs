@@ -1,0 +1,9 @@
+namespace GiaPhaViet.Helpers
+{
+    public interface IStatusBarStyleManager
+    {
+        void SetLightTheme();
+
+        void SetDarkTheme();
+    }
+}
