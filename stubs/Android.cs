@@ -6,7 +6,7 @@ using Android.Views;
 
 namespace Android.OS
 {
-    public enum BuildVersionCodes { }
+    public enum BuildVersionCodes { R = 30 }
 
     public static class Build
     {
@@ -89,7 +89,7 @@ namespace Android.Views
         public int SystemBarsAppearance { get; private set; }
 
         // The window is its own insets controller, which first exists on API 30.
-        public IWindowInsetsController InsetsController => (int)Build.VERSION.SdkInt >= 30 ? this : null;
+        public IWindowInsetsController InsetsController => Build.VERSION.SdkInt >= BuildVersionCodes.R ? this : null;
 
         public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
         public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;

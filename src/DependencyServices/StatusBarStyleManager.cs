@@ -18,7 +18,7 @@ namespace GiaPhaViet.Droid.DependencyServices
         {
             // API 30 (Android 11) is where Window.InsetsController first exists. On older versions
             // these calls do nothing.
-            if ((int)Build.VERSION.SdkInt >= 30)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.R)
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
@@ -36,7 +36,7 @@ namespace GiaPhaViet.Droid.DependencyServices
 
         public void SetDarkTheme()
         {
-            if ((int)Build.VERSION.SdkInt >= 30)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.R)
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
