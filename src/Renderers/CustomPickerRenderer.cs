@@ -26,19 +26,13 @@ namespace GiaPhaViet.Droid.Renderers
             {
                 return;
             }
-            // Always true after the early return above.
-            if (Control != null)
-            {
-                GradientDrawable gradient = new GradientDrawable();
-                // A zero-width transparent stroke draws no border, so the picker shows no outline
-                // and no fill.
-                int strokeWidth = 0;
-                var color = Android.Graphics.Color.Transparent;
 
-                gradient.SetStroke(strokeWidth, color);
+            GradientDrawable gradient = new GradientDrawable();
+            // A zero-width transparent stroke draws no border, so the picker shows no outline
+            // and no fill.
+            gradient.SetStroke(0, Android.Graphics.Color.Transparent);
 
-                Control.SetBackground(gradient);
-            }
+            Control.SetBackground(gradient);
         }
     }
 }
