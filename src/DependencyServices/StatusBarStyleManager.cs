@@ -42,17 +42,15 @@ namespace GiaPhaViet.Droid.DependencyServices
                 {
                     Window w = GetCurrentWindow();
 
-                    WindowInsetsControllerAppearance flag = 0;
-
                     // An appearance of 0 under the LightStatusBars mask clears that bit, giving
                     // light icons on the black bar.
-                    w.InsetsController?.SetSystemBarsAppearance((int)flag, (int)WindowInsetsControllerAppearance.LightStatusBars);
+                    w.InsetsController?.SetSystemBarsAppearance(0, (int)WindowInsetsControllerAppearance.LightStatusBars);
                     w.SetStatusBarColor(Color.Black);
                 });
             }
         }
 
-        Android.Views.Window GetCurrentWindow()
+        Window GetCurrentWindow()
         {
             var window = CrossCurrentActivity.Current.Activity.Window;
             // A translucent status bar would ignore SetStatusBarColor, and the color is drawn only
